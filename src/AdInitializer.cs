@@ -18,6 +18,7 @@ public class AdInitializer : MonoBehaviour {
 	public static string MORE_APPS_URL_BIGO = "https://play.google.com/store/apps/developer?id=Example+Games";
 
 	private void CreateAndLoadInterstitial() {
+		AdMediator.cacheInterstitial ();
 	}
 
     // Use this for initialization
@@ -49,25 +50,32 @@ public class AdInitializer : MonoBehaviour {
 	
 	
 	public void ShowChartboostNonStatic(){
+		AdInitializer.ShowChartboost ();
 	}
 	
 	public static void ShowChartboost(){
+		AdMediator.showInterstitial ();
 	}
 
 	public static void ShowBannerView(){
+		AdMediator.showBanner ();
 	}
 	
 	public static void HideBannerView(){
+		AdMediator.hideBanner ();
 	}
 	
     public void LogFlurryEvent(string e)
     {
+        Flurry.logEvent (e);
     }
 
 	public static void ShowUnityAds(){
+		AdMediator.showVideo ();
 	}
 	
 	public void ShowUnityAdsNonStatic(){
+		AdInitializer.ShowUnityAds ();
 	}
 	
 	/// <summary>
@@ -91,6 +99,7 @@ public class AdInitializer : MonoBehaviour {
 	}
 	
 	public static void ShowAdmobIntestetial(){
+		AdMediator.showInterstitial ();
 	}
 
 	public static void ShowGameCompleteScreenAdd()
@@ -113,6 +122,7 @@ public class AdInitializer : MonoBehaviour {
 
 	
 	public static void ShowRandomIntertetial(){
+		AdMediator.showInterstitial ();
 	}
 
 	public static void MoreAppsButtonPress(){
