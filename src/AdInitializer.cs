@@ -37,8 +37,8 @@ public class AdInitializer : MonoBehaviour {
                 // Set only after setup succeeds, so a failed attempt is retried on the next Start.
                 initialized = true;
 
-                // -1 equals SleepTimeout.NeverSleep: the screen stays on for the rest of the run.
-                Screen.sleepTimeout = -1;
+                // The screen stays on for the rest of the run.
+                Screen.sleepTimeout = SleepTimeout.NeverSleep;
             }
             catch (System.Exception)
             {
